@@ -17,6 +17,10 @@ namespace TordaTro.Entities.Nexpart
       Type = typeof (BaseVehicleDetailLookup))]
     [XmlElement(ElementName = "BaseVehicleDetailLookupResponse", Namespace = "http://whisolutions.com/PartSelectService-v1",
       Type = typeof (BaseVehicleDetailLookupResponse))]
+    [XmlElement(ElementName = "EngineSearch", Namespace = "http://whisolutions.com/PartSelectService-v1",
+      Type = typeof (EngineSearch))]
+    [XmlElement(ElementName = "EngineSearchResponse", Namespace = "http://whisolutions.com/PartSelectService-v1",
+      Type = typeof (EngineSearchResponse))]
     [XmlElement(ElementName = "MakeSearch", Namespace = "http://whisolutions.com/PartSelectService-v1",
       Type = typeof (MakeSearch))]
     [XmlElement(ElementName = "MakeSearchResponse", Namespace = "http://whisolutions.com/PartSelectService-v1",
