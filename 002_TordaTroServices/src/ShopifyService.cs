@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using TordaTro.Entities.Shopify;
@@ -32,7 +33,7 @@ namespace TordaTro.Services
             using (var client = new HttpClient())
             {
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", "SHOPIFY_BASIC_AUTH_PLACEHOLDER");
-                var response = await client.GetAsync($"https://tordatro.myshopify.com/admin/products.json?ids={shopifyId}");
+                var response = await client.GetAsync($"{ConfigurationManager.AppSettings["ShopifyUrl"]}/products.json?ids={shopifyId}");
                 string responseContent = await response.Content.ReadAsStringAsync();
                 // Strips the wrapping object by text: removing the products prefix and then
                 // everything from the last closing brace leaves the bare array, e.g.
@@ -49,7 +50,7 @@ namespace TordaTro.Services
             using (var client = new HttpClient())
             {
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", "SHOPIFY_BASIC_AUTH_PLACEHOLDER");
-                var response = await client.GetAsync("https://tordatro.myshopify.com/admin/products.json");
+                var response = await client.GetAsync($"{ConfigurationManager.AppSettings["ShopifyUrl"]}/products.json");
                 var responseContent = await response.Content.ReadAsStringAsync();
                 responseContent = responseContent.Replace("{\"products\":", string.Empty);
                 // Cutting at the last closing brace assumes the wrapper's brace is the final
@@ -64,7 +65,7 @@ namespace TordaTro.Services
             using (var client = new HttpClient())
             {
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", "SHOPIFY_BASIC_AUTH_PLACEHOLDER");
-                var response = await client.DeleteAsync($"https://tordatro.myshopify.com/admin/products/{shopifyId}.json");
+                var response = await client.DeleteAsync($"{ConfigurationManager.AppSettings["ShopifyUrl"]}/products/{shopifyId}.json");
                 return response.IsSuccessStatusCode;
             }
         }
@@ -77,7 +78,7 @@ namespace TordaTro.Services
             using (var client = new HttpClient())
             {
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", "SHOPIFY_BASIC_AUTH_PLACEHOLDER");
-                var response = await client.PutAsync($"https://tordatro.myshopify.com/admin/products/{product.Id}.json",
+                var response = await client.PutAsync($"{ConfigurationManager.AppSettings["ShopifyUrl"]}/products/{product.Id}.json",
                     new StringContent(requestContent, Encoding.UTF8, "application/json"));
                 return response.IsSuccessStatusCode;
             }
@@ -91,7 +92,7 @@ namespace TordaTro.Services
             using (var client = new HttpClient())
             {
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", "SHOPIFY_BASIC_AUTH_PLACEHOLDER");
-                var response = await client.PostAsync("https://tordatro.myshopify.com/admin/products.json",
+                var response = await client.PostAsync($"{ConfigurationManager.AppSettings["ShopifyUrl"]}/products.json",
                     new StringContent(requestContent, Encoding.UTF8, "application/json"));
                 var responseContent = await response.Content.ReadAsStringAsync();
                 // Deserialized without the snake-case settings; this relies on Newtonsoft's

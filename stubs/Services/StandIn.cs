@@ -1,5 +1,6 @@
-// Stand-in for the Nexpart PartSelect SOAP service, which can't be reached from here: one
-// HttpListener on 127.0.0.1 answers POST {prefix}nexpart.
+// Stand-in for the two outside services that can't be reached from here: the Nexpart PartSelect
+// SOAP service (POST {prefix}nexpart) and the shop's admin API products endpoints
+// ({prefix}admin/products...). One HttpListener on 127.0.0.1 serves both.
 using System;
 using System.IO;
 using System.Net;
@@ -14,7 +15,7 @@ namespace TordaTro.Stubs.Services
         {
             var prefix = args.Length > 0 ? args[0] : "http://127.0.0.1:5080/";
             Start(prefix);
-            Console.WriteLine($"Nexpart stand-in at {prefix}nexpart");
+            Console.WriteLine($"Nexpart stand-in at {prefix}nexpart, shop stand-in at {prefix}admin");
             Thread.Sleep(Timeout.Infinite);
             return 0;
         }
@@ -28,6 +29,7 @@ namespace TordaTro.Stubs.Services
             listener.Prefixes.Add(prefix);
             listener.Start();
             var catalogue = new Catalogue(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "catalogue.xml"));
+            var shop = new Shop();
             new Thread(() =>
             {
                 while (true)
@@ -40,7 +42,12 @@ namespace TordaTro.Stubs.Services
                     {
                         var content = new StreamReader(request.InputStream, Encoding.UTF8).ReadToEnd();
                         var path = request.Url.AbsolutePath;
-                        if (path == "/nexpart" && request.HttpMethod == "POST")
+                        if (path.StartsWith("/admin/"))
+                        {
+                            body = shop.Answer(request.HttpMethod, path.Substring("/admin".Length), request.QueryString["ids"], content, out status);
+                            context.Response.ContentType = "application/json";
+                        }
+                        else if (path == "/nexpart" && request.HttpMethod == "POST")
                         {
                             body = catalogue.Answer(content);
                             context.Response.ContentType = "text/xml; charset=utf-8";
