@@ -11,13 +11,12 @@ namespace TordaTro.Stubs.Services
 {
     public static class StandIn
     {
-        private static int Main(string[] args)
+        private static void Main(string[] args)
         {
             var prefix = args.Length > 0 ? args[0] : "http://127.0.0.1:5080/";
             Start(prefix);
             Console.WriteLine($"Nexpart stand-in at {prefix}nexpart, shop stand-in at {prefix}admin");
             Thread.Sleep(Timeout.Infinite);
-            return 0;
         }
 
         /// <summary>
