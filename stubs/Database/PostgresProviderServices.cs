@@ -11,7 +11,6 @@ using System.Data.Entity.Spatial;
 using System.Data.Entity.SqlServer;
 using System.Linq;
 using System.Reflection;
-using System.Text.RegularExpressions;
 using Npgsql;
 
 namespace TordaTro.Stubs.Database
