@@ -81,6 +81,7 @@ namespace TordaTro.Tests
                 Assert.Equal("Toronto", postalCode.City);
                 Assert.Equal("ON", postalCode.Province);
                 Assert.Equal("POINT(-79.55 43.75)", postalCode.Location.AsText());
+                Assert.Equal("Toronto", new LocationService(context).GetPostalCodeData("m9l 1t6").City);
             }
         }
 
