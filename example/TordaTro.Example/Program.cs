@@ -37,6 +37,7 @@ namespace TordaTro.Example
                         break;
                     case "stores":
                         var postalCode = location.GetPostalCodeData(args[1]);
+                        if (postalCode == null) { Print(null); break; }
                         Print(args.Length > 4
                             ? location.GetClosestLocations(postalCode, int.Parse(args[2]), int.Parse(args[3]), double.Parse(args[4]))
                             : location.GetClosestLocations(postalCode, int.Parse(args[2]), int.Parse(args[3])));
