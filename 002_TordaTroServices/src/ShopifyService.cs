@@ -34,6 +34,7 @@ namespace TordaTro.Services
             {
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", "SHOPIFY_BASIC_AUTH_PLACEHOLDER");
                 var response = await client.GetAsync($"{ConfigurationManager.AppSettings["ShopifyUrl"]}/products.json?ids={shopifyId}");
+                response.EnsureSuccessStatusCode();
                 string responseContent = await response.Content.ReadAsStringAsync();
                 // Strips the wrapping object by text: removing the products prefix and then
                 // everything from the last closing brace leaves the bare array, e.g.
@@ -51,6 +52,7 @@ namespace TordaTro.Services
             {
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", "SHOPIFY_BASIC_AUTH_PLACEHOLDER");
                 var response = await client.GetAsync($"{ConfigurationManager.AppSettings["ShopifyUrl"]}/products.json");
+                response.EnsureSuccessStatusCode();
                 var responseContent = await response.Content.ReadAsStringAsync();
                 responseContent = responseContent.Replace("{\"products\":", string.Empty);
                 // Cutting at the last closing brace assumes the wrapper's brace is the final
@@ -94,6 +96,7 @@ namespace TordaTro.Services
                 client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", "SHOPIFY_BASIC_AUTH_PLACEHOLDER");
                 var response = await client.PostAsync($"{ConfigurationManager.AppSettings["ShopifyUrl"]}/products.json",
                     new StringContent(requestContent, Encoding.UTF8, "application/json"));
+                response.EnsureSuccessStatusCode();
                 var responseContent = await response.Content.ReadAsStringAsync();
                 // Deserialized without the snake-case settings; this relies on Newtonsoft's
                 // case-insensitive matching for product and id.

@@ -1,5 +1,6 @@
 // Part of the stand-in for the shop's admin API: the products endpoints, with the products kept in
-// memory as the snake_case JSON that was sent. The Basic authorization header is taken as it is.
+// memory as the snake_case JSON that was sent; a product without a title is refused, as the shop
+// does. The Basic authorization header is taken as it is.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -28,6 +29,11 @@ namespace TordaTro.Stubs.Services
             if (path == "/products.json" && method == "POST")
             {
                 var product = (JObject)JObject.Parse(content)["product"];
+                if (string.IsNullOrWhiteSpace((string)product["title"]))
+                {
+                    status = 422;
+                    return "{\"errors\":{\"title\":[\"can't be blank\"]}}";
+                }
                 product["id"] = ++_lastId;
                 product["created_at"] = DateTime.UtcNow;
                 _products[_lastId] = product;

@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Net.Http;
 using System.Threading.Tasks;
 using TordaTro.Entities.Shopify;
 using TordaTro.Services;
@@ -28,6 +29,8 @@ namespace TordaTro.Tests
             Assert.Equal("Brake pad", product.Title);
             Assert.Equal(49.99m, product.Variants.Single().Price);
             Assert.NotEqual(0, product.Variants.Single().Id);
+            // The shop refuses a product without a title.
+            await Assert.ThrowsAsync<HttpRequestException>(() => Create(""));
         }
 
         [Fact]
