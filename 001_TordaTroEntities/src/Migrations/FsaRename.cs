@@ -11,15 +11,16 @@ namespace TordaTro.Entities.Migrations
             // primary key.
             DropPrimaryKey("dbo.PostalCode");
             AddColumn("dbo.PostalCode", "ForwardSortationArea", c => c.String(nullable: false, maxLength: 3));
+            // Existing area codes are copied across before the new column becomes the key.
+            Sql("UPDATE dbo.PostalCode SET ForwardSortationArea = ForwardDeliveryArea");
             AddPrimaryKey("dbo.PostalCode", "ForwardSortationArea");
-            // Existing area codes are not copied across, so the new key column starts without the
-            // old values.
             DropColumn("dbo.PostalCode", "ForwardDeliveryArea");
         }
         
         public override void Down()
         {
             AddColumn("dbo.PostalCode", "ForwardDeliveryArea", c => c.String(nullable: false, maxLength: 3));
+            Sql("UPDATE dbo.PostalCode SET ForwardDeliveryArea = ForwardSortationArea");
             DropPrimaryKey("dbo.PostalCode");
             DropColumn("dbo.PostalCode", "ForwardSortationArea");
             AddPrimaryKey("dbo.PostalCode", "ForwardDeliveryArea");

@@ -14,7 +14,7 @@ namespace TordaTro.Entities.Migrations
                 c => new
                     {
                         SKU = c.String(nullable: false, maxLength: 255),
-                        PartId = c.String(maxLength: 255),
+                        PartId = c.Int(),
                         UPC = c.String(maxLength: 255),
                         Description = c.String(maxLength: 255),
                         ImageUrl = c.String(maxLength: 255),
