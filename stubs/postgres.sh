@@ -1,9 +1,9 @@
 #!/usr/bin/env bash
 # Stand-in for the SQL Server database: starts a throwaway PostgreSQL with PostGIS on 127.0.0.1:5433
 # (trust authentication, data in /tmp/tordatro-postgres), creates the database "tordatro" and loads
-# 001_TordaTroEntities/schema.sql. Running it again while the server runs changes nothing.
+# TordaTro.Entities/schema.sql. Running it again while the server runs changes nothing.
 set -euo pipefail
-schema=$(cd "$(dirname "$0")/.." && pwd)/001_TordaTroEntities/schema.sql
+schema=$(cd "$(dirname "$0")/.." && pwd)/TordaTro.Entities/schema.sql
 data=/tmp/tordatro-postgres
 bin=/usr/lib/postgresql/15/bin
 as_postgres() { if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi; }
