@@ -14,7 +14,6 @@ namespace TordaTro.Services
     {
         public async Task<U> SendRequest<T, U>(T requestContent)
         {
-            Envelope requestEnvolope;
             var serializer = new XmlSerializer(typeof(Envelope));
             var requestStringBuilder = new StringBuilder();
             using (TextWriter writer = new StringWriter(requestStringBuilder))
@@ -33,14 +32,11 @@ namespace TordaTro.Services
                     // The endpoint comes from the NexpartUrl app setting; if it is absent the post
                     // fails.
                     var response = await client.PostAsync(ConfigurationManager.AppSettings["NexpartUrl"], new StringContent(requestStringBuilder.ToString(), Encoding.UTF8, "text/xml"));
-                    // Only the stream is deserialized; reading the body a second time as a string
-                    // relies on the content being buffered by the client.
                     var responseStream = await response.Content.ReadAsStreamAsync();
-                    var responseText = await response.Content.ReadAsStringAsync();
-                    requestEnvolope = (Envelope)serializer.Deserialize(responseStream);
-                    return (U)requestEnvolope.Body.Content;
+                    var responseEnvelope = (Envelope)serializer.Deserialize(responseStream);
+                    return (U)responseEnvelope.Body.Content;
                 }
-                catch (Exception e)
+                catch (Exception)
                 {
                     // Rethrowing with a bare throw keeps the original stack trace.
                     throw;

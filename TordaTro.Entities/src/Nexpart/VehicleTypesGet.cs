@@ -10,7 +10,7 @@ namespace TordaTro.Entities.Nexpart
   {
     public VehicleTypesGet()
     {
-      PSRequestHeader = new PSRequestHeader();;
+      PSRequestHeader = new PSRequestHeader();
     }
     [XmlElement(ElementName = "PSRequestHeader", Namespace = "http://whisolutions.com/PartSelectService-v1", Order = 1)]
     public PSRequestHeader PSRequestHeader { get; set; }
