@@ -100,13 +100,13 @@ namespace TordaTro.Services
                 var responseContent = await response.Content.ReadAsStringAsync();
                 // Deserialized without the snake-case settings; this relies on Newtonsoft's
                 // case-insensitive matching for product and id.
-                return JsonConvert.DeserializeObject<Temp>(responseContent).Product.Id;
+                return JsonConvert.DeserializeObject<ProductResponse>(responseContent).Product.Id;
             }
         }
         /// <summary>
         /// Exists only to unwrap the product object from the create response.
         /// </summary>
-        public class Temp
+        public class ProductResponse
         {
             public Product Product { get; set; }
         }
