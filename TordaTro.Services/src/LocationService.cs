@@ -33,7 +33,7 @@ namespace TordaTro.Services
             page--;
             // Radius is in kilometres and compared against a distance in metres, so 25 becomes
             // 25000.
-            var locations = _context.Stores.Where(s => s.Location.Distance(postalCode.Location) <= radius * 1000)
+            return _context.Stores.Where(s => s.Location.Distance(postalCode.Location) <= radius * 1000)
                 .OrderBy(s => s.Location.Distance(postalCode.Location))
                 .Skip(count*page)
                 .Take(count)
@@ -42,8 +42,6 @@ namespace TordaTro.Services
                     StoreNumber = s.StoreNumber,
                     Distance = s.Location.Distance(postalCode.Location)/1000
                 }).ToList();
-
-            return locations;
         }
 
         public IList<StoreDto> GetClosestLocations(PostalCode postalCode, int count, int page)
